@@ -70,7 +70,7 @@ namespace garrarex
                 i++;
                 if (i % 2 == 0)
                 {
-                    ShowInterstitiall();
+                    ShowInterstitial();
                 }
             };
 
@@ -84,7 +84,7 @@ namespace garrarex
                 i++;
                 if (i % 2 == 0)
                 {
-                    ShowInterstitiall();
+                    ShowInterstitial();
                 }
                 // Requests a new banner with the same request every time this clip is picked.
                 advv.LoadAd(adRequest);
@@ -99,7 +99,7 @@ namespace garrarex
                 i++;
                 if (i % 2 == 0)
                 {
-                    ShowInterstitiall();
+                    ShowInterstitial();
                 }
             };
             b4.Click += delegate
@@ -112,7 +112,7 @@ namespace garrarex
                 i++;
                 if (i % 2 == 0)
                 {
-                    ShowInterstitiall();
+                    ShowInterstitial();
                 }
             };
             b5.Click += delegate
@@ -138,7 +138,7 @@ namespace garrarex
                 i++;
                 if (i % 2 == 0)
                 {
-                    ShowInterstitiall();
+                    ShowInterstitial();
                 }
             };
             apps.Click += delegate
@@ -176,7 +176,7 @@ namespace garrarex
         /// Builds a new interstitial on every call. It appears only after its own load finishes,
         /// not at the moment of the click.
         /// </summary>
-        private void ShowInterstitiall()
+        private void ShowInterstitial()
         {
             var FinalInterstitialAd = AdWrapper.ConstructFullPageAdd(this,
                 GetString(Resource.String.adunit_full));
