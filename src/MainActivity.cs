@@ -14,7 +14,7 @@ namespace garrarex
     [Activity(Label = "@string/app_name", Theme = "@style/AppTheme", MainLauncher = true, ScreenOrientation = ScreenOrientation.Portrait)]
     public class MainActivity : AppCompatActivity
     {
-        protected AdView advv;
+        protected AdView adView;
         private Button b1;
         private Button b2;
         private Button b3;
@@ -30,7 +30,7 @@ namespace garrarex
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.activity_main);
-            advv = FindViewById<AdView>(Resource.Id.adView);
+            adView = FindViewById<AdView>(Resource.Id.adView);
             b1 = FindViewById<Button>(Resource.Id.one_song);
             b2 = FindViewById<Button>(Resource.Id.two_song);
             b3 = FindViewById<Button>(Resource.Id.three_song);
@@ -51,7 +51,7 @@ namespace garrarex
             // Ads must be initialized before the first LoadAd below.
             MobileAds.Initialize(this.ApplicationContext, "ca-app-pub-0000000000000000~0000000000");
             AdRequest adRequest = new AdRequest.Builder().Build();
-            advv.LoadAd(adRequest);
+            adView.LoadAd(adRequest);
             // The second argument asks MediaController to include fast-forward and rewind buttons.
             control = new MediaController(this, true);
             video.SetMediaController(control);
@@ -87,7 +87,7 @@ namespace garrarex
                     ShowInterstitial();
                 }
                 // Requests a new banner with the same request every time this clip is picked.
-                advv.LoadAd(adRequest);
+                adView.LoadAd(adRequest);
             };
             b3.Click += delegate
             {
@@ -126,7 +126,7 @@ namespace garrarex
                 // never requests the full-screen ad itself.
                 i++;
 
-                advv.LoadAd(adRequest);
+                adView.LoadAd(adRequest);
             };
             b6.Click += delegate
             {
