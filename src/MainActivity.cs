@@ -22,7 +22,7 @@ namespace garrarex
         private Button b5;
         private Button b6;
         private ImageButton apps;
-        private ImageButton shre;
+        private ImageButton shareButton;
         private MediaController control;
         private VideoView video;
         private int chk;
@@ -37,7 +37,7 @@ namespace garrarex
             b4 = FindViewById<Button>(Resource.Id.four_song);
             b5 = FindViewById<Button>(Resource.Id.five_song);
             b6 = FindViewById<Button>(Resource.Id.six_song);
-            shre = FindViewById<ImageButton>(Resource.Id.shear);
+            shareButton = FindViewById<ImageButton>(Resource.Id.shear);
             apps = FindViewById<ImageButton>(Resource.Id.apss);
             chk = 0;
             video = FindViewById<VideoView>(Resource.Id.videoview);
@@ -148,7 +148,7 @@ namespace garrarex
                 Intent intent = new Intent(Intent.ActionView, storeUri);
                 StartActivity(intent);
             };
-            shre.Click += delegate
+            shareButton.Click += delegate
             {
                 Sharemedia();
             };
