@@ -178,7 +178,7 @@ namespace garrarex
         /// </summary>
         private void ShowInterstitial()
         {
-            var FinalInterstitialAd = AdWrapper.ConstructFullPageAdd(this,
+            var FinalInterstitialAd = AdWrapper.ConstructFullPageAd(this,
                 GetString(Resource.String.adunit_full));
             adlistener ad = new adlistener();
             ad.AdLoaded += () =>

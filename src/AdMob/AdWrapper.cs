@@ -5,7 +5,7 @@ namespace garrarex.AdMob
 {
     public static class AdWrapper
     {
-        public static InterstitialAd ConstructFullPageAdd(Context context, string adUnitId)
+        public static InterstitialAd ConstructFullPageAd(Context context, string adUnitId)
         {
             return new InterstitialAd(context) { AdUnitId = adUnitId };
         }
